@@ -1,0 +1,8 @@
+namespace SinhVienService.Areas.HelpPage
+{
+    public enum SampleDirection
+    {
+        Request,
+        Response
+    }
+}
