@@ -3,13 +3,13 @@ namespace SinhVienService.Models
     public class FileDesc
     {
         public string Name { get; set; }
-        public string Path { get; set; }
+        public string Url { get; set; }
         public long Size { get; set; }
 
-        public FileDesc(string name, string path, long size)
+        public FileDesc(string name, string url, long size)
         {
             Name = name;
-            Path = path;
+            Url = url;
             Size = size;
         }
     }
