@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Web;
@@ -30,7 +31,11 @@ namespace SinhVienService.Controllers
         //Lay hinh anh theo Id cua hinh anh
         public Image GetById(int id)
         {
-            Image img = db.Images.First(x => x.Id == id);
+            Image img = db.Images.FirstOrDefault(x => x.Id == id);
+            if (img == null)
+            {
+                throw new HttpResponseException(HttpStatusCode.NotFound);
+            }
             return img;
         }
         //Them hinh anh
@@ -47,14 +52,22 @@ namespace SinhVienService.Controllers
         //Cap nhat tieu de hinh anh
         public void Put(int id, string tieude)
         {
-            Image img = db.Images.First(x => x.Id == id);
+            Image img = db.Images.FirstOrDefault(x => x.Id == id);
+            if (img == null)
+            {
+                throw new HttpResponseException(HttpStatusCode.NotFound);
+            }
             img.TieuDe = tieude;
             db.SaveChanges();
         }
         //Xoa hinh anh
         public void Delete(int id)
         {
-            Image img = db.Images.First(x => x.Id == id);
+            Image img = db.Images.FirstOrDefault(x => x.Id == id);
+            if (img == null)
+            {
+                throw new HttpResponseException(HttpStatusCode.NotFound);
+            }
             String folder = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "upload"));
             String path = Path.GetFullPath(Path.Combine(folder, img.HinhAnh));
             db.Images.Remove(img);
@@ -72,9 +85,20 @@ namespace SinhVienService.Controllers
         //Like hinh anh
         public void Like(int id)
         {
-            Image img = db.Images.First(x => x.Id == id);
-            img.LuotLike = img.LuotLike + 1;
-            db.SaveChanges();
+            Image img = db.Images.FirstOrDefault(x => x.Id == id);
+            if (img == null)
+            {
+                throw new HttpResponseException(HttpStatusCode.NotFound);
+            }
+            db.Database.ExecuteSqlCommand("UPDATE Image SET LuotLike = LuotLike + 1 WHERE Id = @p0", id);
+        }
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                db.Dispose();
+            }
+            base.Dispose(disposing);
         }
         
     }

@@ -57,5 +57,13 @@ namespace SinhVienService.Controllers
             List<Image> listImg = db.Images.Where(x => x.NguoiDang.Equals(user)).OrderByDescending(x => x.Id).Take(5).ToList();
             return listImg;
         }
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                db.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 }
