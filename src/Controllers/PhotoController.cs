@@ -85,12 +85,10 @@ namespace SinhVienService.Controllers
         //Like hinh anh
         public void Like(int id)
         {
-            Image img = db.Images.FirstOrDefault(x => x.Id == id);
-            if (img == null)
+            if (db.Database.ExecuteSqlCommand("UPDATE Image SET LuotLike = LuotLike + 1 WHERE Id = @p0", id) == 0)
             {
                 throw new HttpResponseException(HttpStatusCode.NotFound);
             }
-            db.Database.ExecuteSqlCommand("UPDATE Image SET LuotLike = LuotLike + 1 WHERE Id = @p0", id);
         }
         protected override void Dispose(bool disposing)
         {
