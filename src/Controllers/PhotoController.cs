@@ -23,7 +23,7 @@ namespace SinhVienService.Controllers
             return listImg;
         }
         //Lay tat ca hinh anh cua 1 nguoi dung
-        public IEnumerable<Image> GetRiaUser(String user)
+        public IEnumerable<Image> GetByUser(String user)
         {
             List<Image> listImg = db.Images.Where(x => x.NguoiDang.Equals(user)).OrderByDescending(x => x.Id).ToList();
             return listImg;
