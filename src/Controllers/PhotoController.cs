@@ -52,22 +52,14 @@ namespace SinhVienService.Controllers
         //Cap nhat tieu de hinh anh
         public void Put(int id, string tieude)
         {
-            Image img = db.Images.FirstOrDefault(x => x.Id == id);
-            if (img == null)
-            {
-                throw new HttpResponseException(HttpStatusCode.NotFound);
-            }
+            Image img = GetById(id);
             img.TieuDe = tieude;
             db.SaveChanges();
         }
         //Xoa hinh anh
         public void Delete(int id)
         {
-            Image img = db.Images.FirstOrDefault(x => x.Id == id);
-            if (img == null)
-            {
-                throw new HttpResponseException(HttpStatusCode.NotFound);
-            }
+            Image img = GetById(id);
             String folder = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "upload"));
             String path = Path.GetFullPath(Path.Combine(folder, img.HinhAnh));
             db.Images.Remove(img);
